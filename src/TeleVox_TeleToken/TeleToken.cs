@@ -510,9 +510,10 @@ namespace TeleVox_TeleToken
                 }
             }
 
-            // The output is the counter encrypted under key A, then key B.
+            // The output is the counter encrypted under key A, then key B (in RndA), written at
+            // offset.
             for (i = 0; i < 16; i++)
-                Rand[i + offset] = RandCnt[i];
+                RndA[i] = RandCnt[i];
 
             // 128-bit increment, low byte first. A byte carries into the next only when it wraps
             // to 0, so FF FF 00 becomes 00 00 01.
@@ -524,8 +525,10 @@ namespace TeleVox_TeleToken
                 RandCnt[i]++;
             }
 
-            rijndael.rijndaelEncrypt(RandKeyA, ref Rand);
-            rijndael.rijndaelEncrypt(RandKeyB, ref Rand);
+            rijndael.rijndaelEncrypt(RandKeyA, ref RndA);
+            rijndael.rijndaelEncrypt(RandKeyB, ref RndA);
+            for (i = 0; i < 16; i++)
+                Rand[i + offset] = RndA[i];
 
             // Two more counter values, encrypted the same way, become the next keys, so each
             // output uses fresh keys. For example, starting at 0, the output uses 0, the keys use
