@@ -23,12 +23,12 @@ namespace TeleVox_TeleToken
             lastError = dwErrCode;
         }
 
-        /// <summary>Version of this stand-in: 0.0, API 0.</summary>
+        /// <summary>Version of this stand-in: 1.0, API 1.</summary>
         public static uint TVTT_GetVersion(ref uint Ver, ref uint SubVer, ref uint ApiVer)
         {
-            Ver = 0;
+            Ver = 1;
             SubVer = 0;
-            ApiVer = 0;
+            ApiVer = 1;
             return Status(TeleToken.TVTTS_OK);
         }
 
