@@ -198,7 +198,7 @@ public class PanelTests
     {
         List<string> shown = Ui.Manage(TYP.PROT_TYP_TRIAL, f => Ui.Click(f, "bOk"), f => f.Close());
 
-        Assert.Equal("TrialAlreadyExistForm", shown[0].Split('|')[0]);
+        Assert.Equal(nameof(TrialAlreadyExistForm), shown[0].Split('|')[0]);
         Assert.StartsWith("ProtF|", shown[1]);
     }
 
