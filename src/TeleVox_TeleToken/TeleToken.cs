@@ -38,7 +38,7 @@ namespace TeleVox_TeleToken
         ///<summary>no error</summary>
         public const byte TVTTS_OK = 0x00;
 
-        /// <summary>ivalid handle of token, send back with TVTT_FindToken</summary>
+        /// <summary>invalid handle of token, send back with TVTT_FindToken</summary>
         public const ushort TVTTS_INVALID_HANDLE = 0x100;
         /// <summary>null pointer passed to dll</summary>
         public const ushort TVTTS_NULL_PTR = 0x200;
@@ -113,7 +113,7 @@ namespace TeleVox_TeleToken
 
         #region TVTT Data block
 
-        // Token数据块定义 //
+        // Token data block definitions //
 
         /// <summary>command or return status to/from token</summary>
         public const byte TVTTD_CMD = 0, TVTTD_STATUS = 0;
@@ -130,7 +130,7 @@ namespace TeleVox_TeleToken
 
         #region TVTT Cmd block
 
-        // Token命令定义 //
+        // Token command definitions //
         /// <summary>open session</summary>
         public const byte TVTTC_OPEN = 1;
         /// <summary>close session</summary>
@@ -269,7 +269,6 @@ namespace TeleVox_TeleToken
             // at all 0xFF for an unchanged block.
             for (i = 0; i < 12; i++)
                 DataB[4 + i] = 0xFF;
-            k = 0;
             // Fold the 16 bytes of DataA round the 12 authenticator bytes. DataA[0] and DataA[12]
             // both land in DataB[4], and DataA[3] and DataA[15] both land in DataB[7].
             for (i = 0; i < 16; i++)
@@ -336,7 +335,7 @@ namespace TeleVox_TeleToken
                 SessionKey[i] ^= Data[i];
             // Clear the scratch block so the intermediate cipher output is not left in it.
             for (i = 0; i < 16; i++)
-                Data[i] = (byte)0;
+                Data[i] = 0;
         }
 
         /// <summary>
@@ -364,15 +363,15 @@ namespace TeleVox_TeleToken
             Data[1] = (byte)Key;
             Key >>= 8;
             Data[2] = (byte)Key;
-            Data[3] = (byte)BlockNr;
-            Data[4] = (byte)Direction;
+            Data[3] = BlockNr;
+            Data[4] = Direction;
 
             rijndael.rijndaelEncrypt(Pass, ref Data);
 
             for (i = 0; i < 16; i++)
             {
                 Block[i] ^= Data[i];
-                Data[i] = (byte)0;
+                Data[i] = 0;
             }
         }
 
@@ -447,7 +446,7 @@ namespace TeleVox_TeleToken
             k = ((RandRandNr[SrcNr] & 0x1Fu) * 16u);
             RandRandNr[SrcNr] = (byte)((RandRandNr[SrcNr] + 1) & 0x1F);
             for (i = 0; i < 16; i++)
-                TmpData[i] = (byte)0;
+                TmpData[i] = 0;
             // Event block: SrcNr, then Data low byte first, and zeros for the rest.
             TmpData[0] = SrcNr;
             TmpData[1] = (byte)Data;
@@ -465,7 +464,7 @@ namespace TeleVox_TeleToken
             for (i = 0; i < 16; i++)
             {
                 RandRand[i + k] = TmpData[i];
-                TmpData[i] = (byte)0;
+                TmpData[i] = 0;
             }
         }
 
@@ -504,8 +503,8 @@ namespace TeleVox_TeleToken
                     {
                         RandKeyA[k] = RndA[k];
                         RandKeyB[k] = RndB[k];
-                        RndA[k] = (byte)0;
-                        RndB[k] = (byte)0;
+                        RndA[k] = 0;
+                        RndB[k] = 0;
                     }
                 }
             }
@@ -565,8 +564,8 @@ namespace TeleVox_TeleToken
             {
                 RandKeyA[i] = RndA[i];
                 RandKeyB[i] = RndB[i];
-                RndA[i] = (byte)0;
-                RndB[i] = (byte)0;
+                RndA[i] = 0;
+                RndB[i] = 0;
             }
         }
         /// <summary>
@@ -574,7 +573,7 @@ namespace TeleVox_TeleToken
         /// </summary>
         public static void TVTT_Rand(ref byte[] Rand)
         {
-            TVTT_Rand(ref Rand, 0x0);
+            TVTT_Rand(ref Rand, 0);
         }
         #endregion
 
