@@ -274,7 +274,7 @@ namespace NorvaRo.Licensing
 			// Edytowalny keycode -> brak klucza, brak ochrony lub tryb trial.
 			edProductKey.Enabled = (ProtStruct.USER_CODE_VAL == null) ||
 				(ProtStruct.PROD_PROTTYP_VAL == ProtStruct.PROT_TYP.PROT_TYP_NONE) ||
-				(ProtStruct.PROD_PROTTYP_VAL == ProtStruct.PROT_TYP.PROT_TYP_TRIAL) ? true : false;
+				(ProtStruct.PROD_PROTTYP_VAL == ProtStruct.PROT_TYP.PROT_TYP_TRIAL);
 
 			// update form title
 			this.Text = ProtMessages.TXT_Title + " (" + prodpToo.prodVal.PROD_NAME + ")";
@@ -296,7 +296,7 @@ namespace NorvaRo.Licensing
 			using (StreamWriter file_writer = new StreamWriter(File.Open(file, FileMode.Create)))
 			{
 				// Only the first msgs entries are valid. The array may be longer.
-				for (int i = 0; i < (int)msgs; i++)
+				for (int i = 0; i < msgs; i++)
 				{
 					file_writer.WriteLine(message[i]);
 				}
@@ -394,7 +394,7 @@ namespace NorvaRo.Licensing
 			// Draw the background of the ListBox control for each item.
 			e.DrawBackground();
 
-			System.Drawing.Color kolorek = Color.Black;
+			Color kolorek = Color.Black;
 			string tekscik = string.Empty;
 			if (myObject is MyListBoxItem)
 			{
@@ -449,7 +449,6 @@ namespace NorvaRo.Licensing
 		private System.Windows.Forms.Button btClose;
 		private System.Windows.Forms.Button btInfo;
 		private ToolTip Tool_Tip;
-		private string mLicenseFile;
 		private Button btReset;
 
 	#region Additional methods
